@@ -1,0 +1,98 @@
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Plugin.FirebasePushNotification;
+using System.Net.Http;
+
+namespace SybeFen
+{
+    public partial class App : Application
+    {
+        /// <summary>
+        /// Builds the tab shell first, then subscribes to push events for the rest of the app's
+        /// lifetime.
+        /// </summary>
+        public App()
+        {
+            InitializeComponent();
+            MainPage = new MainPage();
+
+            CrossFirebasePushNotification.Current.OnNotificationReceived += (s, p) =>
+            {
+            };
+
+            CrossFirebasePushNotification.Current.OnNotificationOpened += (s, p) =>
+            {
+            };
+
+            CrossFirebasePushNotification.Current.OnNotificationAction += (s, p) =>
+            {
+                if (!string.IsNullOrEmpty(p.Identifier))
+                {
+                    foreach (var data in p.Data)
+                    {
+                       
+                    }
+                }
+            };
+
+            // Runs on every token change and registers the new token with the backend through a
+            // GET query string.
+            CrossFirebasePushNotification.Current.OnTokenRefresh += (s, p) =>
+            {
+
+                string devtoken = (string)p.Token;
+                // Only iOS reports "iosfcm"; every other runtime platform, not just Android,
+                // reports "android".
+                string devic = "android";
+                if (Device.RuntimePlatform == Device.iOS)
+                {
+                    devic = "iosfcm";
+                }
+
+                // Example: token "abc" on iOS gives
+                // ...savetoken/?device_token=abc&device_type=iosfcm&auth_key=...
+                string url = "https://shop-backend.example/app/push/savetoken/?";
+                url = url +"device_token="+ devtoken;
+                url = url + "&device_type=" + devic;
+                url += "&auth_key=YOUR_AUTH_KEY";
+
+                string myXMLstring = "";
+                // The task is created cold, started, then waited on, so the handler returns only
+                // after the backend answers. A failed request surfaces from Wait as an
+                // AggregateException.
+                Task myTask = new Task(() => {
+                    myXMLstring = FetchAsync(url).Result;
+
+                });
+
+                myTask.Start();
+                myTask.Wait();
+                
+            };
+        }
+
+        /// <summary>
+        /// Returns the response body; GetStringAsync throws on a non-success status code.
+        /// </summary>
+        internal static async Task<string> FetchAsync(string url)
+        {
+            HttpClient httpClient = new HttpClient();
+            return await httpClient.GetStringAsync(url);
+        }
+        protected override void OnStart()
+        {
+            // Handle when your app starts
+        }
+
+        protected override void OnSleep()
+        {
+            // Handle when your app sleeps
+        }
+
+        protected override void OnResume()
+        {
+            // Handle when your app resumes
+        }
+    }
+}
