@@ -9,6 +9,11 @@ namespace SybeFen
     public partial class App : Application
     {
         /// <summary>
+        /// The shop backend that each new push token is registered with.
+        /// </summary>
+        public string BackendAddress { get; set; } = "https://shop-backend.example/";
+
+        /// <summary>
         /// Builds the tab shell first, then subscribes to push events for the rest of the app's
         /// lifetime.
         /// </summary>
@@ -52,7 +57,7 @@ namespace SybeFen
 
                 // Example: token "abc" on iOS gives
                 // ...savetoken/?device_token=abc&device_type=iosfcm&auth_key=...
-                string url = "https://shop-backend.example/app/push/savetoken/?";
+                string url = BackendAddress + "app/push/savetoken/?";
                 url = url +"device_token="+ devtoken;
                 url = url + "&device_type=" + devic;
                 url += "&auth_key=YOUR_AUTH_KEY";
