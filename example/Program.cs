@@ -18,13 +18,7 @@ foreach (var page in tabs.Children)
 }
 foreach (var token in args.Skip(1))
 {
-    try
-    {
-        CrossFirebasePushNotification.Current.RefreshToken(token);
-        Console.WriteLine("saved: " + backend.Saved.Last());
-    }
-    catch (AggregateException e)
-    {
-        Console.WriteLine($"token \"{token}\": {e.GetType().Name}: {e.Message}");
-    }
+    var before = backend.Saved.Count;
+    CrossFirebasePushNotification.Current.RefreshToken(token);
+    Console.WriteLine(backend.Saved.Count > before ? "saved: " + backend.Saved.Last() : $"token \"{token}\": not saved");
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -65,14 +66,21 @@ namespace SybeFen
                 string myXMLstring = "";
                 // The task is created cold, started, then waited on, so the handler returns only
                 // after the backend answers. A failed request surfaces from Wait as an
-                // AggregateException.
+                // AggregateException, which is caught so that it cannot crash the app; the token
+                // stays unsaved.
                 Task myTask = new Task(() => {
                     myXMLstring = FetchAsync(url).Result;
 
                 });
 
                 myTask.Start();
-                myTask.Wait();
+                try
+                {
+                    myTask.Wait();
+                }
+                catch (AggregateException)
+                {
+                }
                 
             };
         }
@@ -82,8 +90,10 @@ namespace SybeFen
         /// </summary>
         internal static async Task<string> FetchAsync(string url)
         {
-            HttpClient httpClient = new HttpClient();
-            return await httpClient.GetStringAsync(url);
+            using (HttpClient httpClient = new HttpClient())
+            {
+                return await httpClient.GetStringAsync(url);
+            }
         }
         protected override void OnStart()
         {

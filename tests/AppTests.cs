@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Plugin.FirebasePushNotification;
 using Stubs;
@@ -73,10 +72,10 @@ public class AppTests
     }
 
     [Fact]
-    public void RefusedTokenSurfacesFromTheDelivery()
+    public void RefusedTokenStaysUnsavedWithoutCrashingTheApp()
     {
         var before = Backend.Saved.Count;
-        Assert.Throws<AggregateException>(() => CrossFirebasePushNotification.Current.RefreshToken(""));
+        CrossFirebasePushNotification.Current.RefreshToken("");
         Assert.Equal(before, Backend.Saved.Count);
     }
 }
