@@ -47,7 +47,6 @@ namespace SybeFen
             CrossFirebasePushNotification.Current.OnTokenRefresh += (s, p) =>
             {
 
-                string devtoken = (string)p.Token;
                 // Only iOS reports "iosfcm"; every other runtime platform, not just Android,
                 // reports "android".
                 string devic = "android";
@@ -59,7 +58,7 @@ namespace SybeFen
                 // Example: token "abc" on iOS gives
                 // ...savetoken/?device_token=abc&device_type=iosfcm&auth_key=...
                 string url = BackendAddress + "app/push/savetoken/?";
-                url = url +"device_token="+ devtoken;
+                url = url +"device_token="+ p.Token;
                 url = url + "&device_type=" + devic;
                 url += "&auth_key=YOUR_AUTH_KEY";
 
