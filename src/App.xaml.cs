@@ -49,17 +49,17 @@ namespace SybeFen
 
                 // Only iOS reports "iosfcm"; every other runtime platform, not just Android,
                 // reports "android".
-                string devic = "android";
+                string deviceType = "android";
                 if (Device.RuntimePlatform == Device.iOS)
                 {
-                    devic = "iosfcm";
+                    deviceType = "iosfcm";
                 }
 
                 // Example: token "abc" on iOS gives
                 // ...savetoken/?device_token=abc&device_type=iosfcm&auth_key=...
                 string url = BackendAddress + "app/push/savetoken/?";
                 url = url +"device_token="+ p.Token;
-                url = url + "&device_type=" + devic;
+                url = url + "&device_type=" + deviceType;
                 url += "&auth_key=YOUR_AUTH_KEY";
 
                 string myXMLstring = "";
