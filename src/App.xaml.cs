@@ -62,13 +62,12 @@ namespace SybeFen
                 url = url + "&device_type=" + deviceType;
                 url += "&auth_key=YOUR_AUTH_KEY";
 
-                string myXMLstring = "";
                 // The task is created cold, started, then waited on, so the handler returns only
                 // after the backend answers. A failed request surfaces from Wait as an
                 // AggregateException, which is caught so that it cannot crash the app; the token
                 // stays unsaved.
                 Task myTask = new Task(() => {
-                    myXMLstring = FetchAsync(url).Result;
+                    FetchAsync(url).Wait();
 
                 });
 
